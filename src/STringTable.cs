@@ -4,6 +4,35 @@ using System.Threading;
 
 namespace GarmeRia {
     /// <summary>
+    /// String ids: each member's name is the key of its text in Strings.resx.
+    /// </summary>
+    internal enum Str {
+        BTN_WIZARD_BACK,
+        BTN_WIZARD_NEXT,
+        BTN_WIZARD_FINISH,
+        BTN_WIZARD_CANCEL,
+        BTN_WIZARD_CLOSE,
+        LABEL_CONTEXT,
+        LABEL_NAME_FILTER,
+        LABEL_RESULTS,
+        BUTTON_SEARCH,
+        BUTTON_OK,
+        BUTTON_CANCEL,
+        TITLE_SELECT_MACHINES,
+        CH_COMPUTERBROWSER_NAME,
+        CH_COMPUTERBROWSER_AGENTAVAILABLE,
+        TOOLTIP_CONTEXT,
+        TOOLTIP_FILTER,
+        COMPUTERBROWSER_GB_RESULTS_FILTER,
+        COMPUTERBROWSER_RB_SHOW_INSTALLED,
+        COMPUTERBROWSER_RB_SHOW_NOT_INSTALLED,
+        COMPUTERBROWSER_RB_SHOW_ALL,
+        COMPUTERBROWSER_AGENT_YES,
+        COMPUTERBROWSER_AGENT_NO,
+        ERR_MSG_SELECT_MACHINES
+    }
+
+    /// <summary>
     /// GarmeRia StringTable
     /// </summary>
     internal class StringTable {

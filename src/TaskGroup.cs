@@ -2,6 +2,8 @@ using System.Runtime.CompilerServices;
 
 namespace GarmeRia
 {
+	public delegate void TaskGroupPropertyChangeHandler( object source );
+
 	/// <summary>
 	/// Only Visible and Expanded raise PropertyChanged; setting Caption, Hint, SmallImageIndex or
 	/// Items changes nothing a listener sees until PerformPropertyChange is called.

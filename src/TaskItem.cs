@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 
 namespace GarmeRia
 {
+	public delegate void TaskItemPropertyChangeHandler( object source );
+
 	/// <summary>
 	/// Caption, Hint, Visible and Enabled raise PropertyChanged, while SmallImageIndex and
 	/// ClickHandler do not.
