@@ -345,6 +345,8 @@ namespace GarmeRia
             this.m_lstResults.View = System.Windows.Forms.View.Details;
             this.m_lstResults.Visible = ((bool)(resources.GetObject("m_lstResults.Visible")));
             this.m_lstResults.Enter += new System.EventHandler(this.OnResultsListEnter);
+            this.m_txtContext.Enter += new System.EventHandler(this.OnEnterDomainText);
+            this.m_txtNameFilter.Enter += new System.EventHandler(this.OnEnterFilterText);
             this.m_lstResults.SelectedIndexChanged += new System.EventHandler(this.OnResultsListSelectedIndexChanged);
             // 
             // m_chName

@@ -214,7 +214,7 @@ namespace GarmeRia
 		    }
             get
             {
-                return null;
+                return m_DisplayName;
             }
 	    }
 

@@ -19,6 +19,7 @@ namespace GarmeRia
 
             String output = (t.TotalMilliseconds/1000).ToString("{00.000}")+" - " + (lastTime.TotalMilliseconds/1000).ToString("{00.000}");
             output += " - " + msg;
+            System.Diagnostics.Trace.WriteLine(output);
         }
     }
 }
