@@ -16,15 +16,19 @@ static class Program
         last.HeaderDescription = "Press Finish to close the wizard.";
         last.ShowButtonFinish = true;
 
-        Wizard wizard = new Wizard();
-        wizard.Text = "Example";
-        wizard.WizardPages = new WizardPage[] { first, last };
-        Console.WriteLine(wizard.ShowDialog());
+        using (Wizard wizard = new Wizard())
+        {
+            wizard.Text = "Example";
+            wizard.WizardPages = new WizardPage[] { first, last };
+            Console.WriteLine(wizard.ShowDialog());
+        }
 
-        ComputerBrowser browser = new ComputerBrowser();
-        browser.AllowMultiSelect = true;
-        browser.ShowDialog();
-        foreach (string machine in browser.SelectedMachines)
-            Console.WriteLine(machine);
+        using (ComputerBrowser browser = new ComputerBrowser())
+        {
+            browser.AllowMultiSelect = true;
+            browser.ShowDialog();
+            foreach (string machine in browser.SelectedMachines)
+                Console.WriteLine(machine);
+        }
     }
 }
