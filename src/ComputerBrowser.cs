@@ -619,6 +619,9 @@ namespace GarmeRia
 						}
 					}
                 }
+                // Disposed only after the loop: entries from one search may share a connection.
+                foreach (System.DirectoryServices.DirectoryEntry machine in resultsCollection)
+                    machine.Dispose();
             }
 
 			Cursor.Current = Cursors.Default;

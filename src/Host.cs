@@ -113,9 +113,10 @@ namespace GarmeRia
 		public void PerformConnectionChanged()
 		{
 			// Handlers run synchronously on the thread that set the status.
-			if( HostConnectionChanged != null )
+			HostConnectionChangedHandler handler = HostConnectionChanged;
+			if( handler != null )
 			{
-				HostConnectionChanged( this );
+				handler( this );
 			}
 		}
 

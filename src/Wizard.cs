@@ -575,7 +575,7 @@ namespace GarmeRia
 
             // Every page is parented and docked up front but kept hidden. Only ShowPage makes one
             // visible.
-            foreach (WizardPage page in m_WizPages)
+            foreach (WizardPage page in WizardPages)
             {
                 page.Visible = false;
                 page.Dock = DockStyle.Fill;
@@ -620,7 +620,7 @@ namespace GarmeRia
 
             // Configure First/Last Buttons
             if (nPageIndex == 0) page.ShowButtonBack = false;
-            else if (nPageIndex == m_WizPages.Length - 1) page.ShowButtonNext = false;
+            if (nPageIndex == m_WizPages.Length - 1) page.ShowButtonNext = false;
 
             // Listen for button changes
             page.RequiredButtonsChanged += m_RequiredButtonsChangeHandler;
