@@ -12,7 +12,7 @@ namespace GarmeRia
         /// <summary>
         /// This is the prefix looked for in each computer's serviceprincipalname values.
         /// </summary>
-        private const string m_sServicePrincipleName = "Quabenex Protector Agent";
+        private const string m_sServicePrincipalName = "Quabenex Protector Agent";
         protected System.Windows.Forms.TextBox m_txtContext;
         protected System.Windows.Forms.Label m_lblContext;
         protected System.Windows.Forms.Label m_lblNameFilter;
@@ -587,7 +587,7 @@ namespace GarmeRia
                         // This is a case-sensitive prefix match, so any service principal name
                         // beginning with this text counts. One match is enough, so the loop stops
                         // there.
-                        if (spn.StartsWith(m_sServicePrincipleName))
+                        if (spn.StartsWith(m_sServicePrincipalName))
                         {
                             bAgentInstalled = true;
                             break;
